@@ -13,7 +13,7 @@ public static class Host
     /// <summary>
     /// The objects of the scene built last, keyed by their path in it, such as "Sage/Minus".
     /// </summary>
-    private static Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
+    private static Dictionary<string, GameObject> objects;
     private static string built;
 
     public static void Main()
@@ -26,6 +26,9 @@ public static class Host
         }
     }
 
+    /// <summary>
+    /// Loads the scene anew and runs its first frame.
+    /// </summary>
     public static string Load(string sceneName)
     {
         SceneManager.LoadScene(sceneName);
